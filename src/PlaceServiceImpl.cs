@@ -21,7 +21,7 @@ namespace MTG_Services
             int iView = Convert.ToInt32(view);
             float fX = (float)Convert.ToDouble(x);
             float fY = (float)Convert.ToDouble(y);
-            lsResult.AddRange( placeSql.getAllPlaces(view, category, fX, fY));
+            lsResult.AddRange(getValidPlaces(iView, placeSql.getAllPlaces(view, category, fX, fY), fX, fY));
             return lsResult;
         }
         public PlaceDetails getPlaceDetails(string category, string strId)
@@ -137,7 +137,7 @@ namespace MTG_Services
                     break;
             }
 
-            return 50;
+            return result;
         }
     }
 }

@@ -1,0 +1,7 @@
+namespace Model
+{
+    public class PlaceDetails : PlaceInfo
+    {
+        public string address { get; set; }
+    }
+}
