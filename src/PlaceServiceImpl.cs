@@ -28,8 +28,7 @@ namespace MTG_Services
         {
             placeSql = new PlaceSql();
             int id = Convert.ToInt32(strId);
-            PlaceDetails p = placeSql.getPlaceDetails(category, id);
-            return p;
+            return placeSql.getPlaceDetails(category, id);
         }
         public string rank(string user, string category, string id, string point) 
         {
